@@ -9,7 +9,6 @@ using Android.Widget;
 using Android.Views;
 using Android.Util;
 using System.Timers;
-using RunApps.Resources;
 using System.Threading.Tasks;
 using Android.Support.V7.Widget;
 using System.Collections.Generic;
@@ -69,6 +68,7 @@ namespace RunApps
 			//view ShourtCut_view
 			textView_Shortcut = FindViewById<TextView>(Resource.Id.textView_Shortcut);
 			ToggleButton togglebutton = FindViewById<ToggleButton>(Resource.Id.toggleButtonView);
+			togglebutton.Checked = !isGridViewShown;
 			togglebutton.Click += (o, e) =>
 			{
 				// A checked toggle means list view and an unchecked one means grid view; the saved
@@ -282,7 +282,7 @@ namespace RunApps
 		{
 		}
 
-		public void OnModuleClosed(string p0)
+		public void OnModuleClosed(string p0, bool p1)
 		{
 		}
 

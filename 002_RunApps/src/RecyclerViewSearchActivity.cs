@@ -7,7 +7,6 @@ using Android.Widget;
 using Android.Views;
 using Android.Support.V7.Widget;
 using System.Collections.Generic;
-using RunApps.Resources;
 using CyveLor;
 
 namespace RunApps

@@ -29,7 +29,7 @@ namespace RunApps {
 			}
 			
 			// aapt resource value: 0x7f0b0000
-			public const int view_array = 2131427328;
+			public const int settings_application_view_options = 2131427328;
 			
 			// aapt resource value: 0x7f0b0001
 			public const int viewarray = 2131427329;
@@ -842,6 +842,12 @@ namespace RunApps {
 			
 			// aapt resource value: 0x7f020071
 			public const int Icon = 2130837617;
+			
+			// aapt resource value: 0x7f020072
+			public const int delete_confirmation_icon = 2130837618;
+			
+			// aapt resource value: 0x7f020073
+			public const int ic_launcher = 2130837619;
 		}
 		
 		public class Id {
@@ -971,22 +977,22 @@ namespace RunApps {
 			public const int abs__up = 2131034114;
 			
 			// aapt resource value: 0x7f050049
-			public const int action_information = 2131034185;
+			public const int menu_information_item = 2131034185;
 			
 			// aapt resource value: 0x7f050047
-			public const int action_recent_apps = 2131034183;
+			public const int menu_main_item = 2131034183;
 			
 			// aapt resource value: 0x7f050048
-			public const int action_search = 2131034184;
+			public const int menu_search_item = 2131034184;
 			
 			// aapt resource value: 0x7f05004a
-			public const int action_settings = 2131034186;
+			public const int menu_settings_item = 2131034186;
 			
 			// aapt resource value: 0x7f05000b
 			public const int disableHome = 2131034123;
 			
 			// aapt resource value: 0x7f050044
-			public const int editText_Search = 2131034180;
+			public const int Edit_Search_box = 2131034180;
 			
 			// aapt resource value: 0x7f050027
 			public const int edit_query = 2131034151;
@@ -995,7 +1001,7 @@ namespace RunApps {
 			public const int favourites = 2131034171;
 			
 			// aapt resource value: 0x7f05003c
-			public const int gridview_main = 2131034172;
+			public const int gridView_main = 2131034172;
 			
 			// aapt resource value: 0x7f05000c
 			public const int homeAsUp = 2131034124;
@@ -1019,10 +1025,10 @@ namespace RunApps {
 			public const int listMode = 2131034120;
 			
 			// aapt resource value: 0x7f05003a
-			public const int listview_main = 2131034170;
+			public const int listView_main = 2131034170;
 			
 			// aapt resource value: 0x7f050045
-			public const int listview_search = 2131034181;
+			public const int listSearch = 2131034181;
 			
 			// aapt resource value: 0x7f050009
 			public const int normal = 2131034121;
@@ -1046,7 +1052,7 @@ namespace RunApps {
 			public const int showTitle = 2131034127;
 			
 			// aapt resource value: 0x7f050035
-			public const int spinner = 2131034165;
+			public const int spinner1 = 2131034165;
 			
 			// aapt resource value: 0x7f05000a
 			public const int tabMode = 2131034122;
@@ -1058,7 +1064,7 @@ namespace RunApps {
 			public const int textView_change = 2131034167;
 			
 			// aapt resource value: 0x7f050039
-			public const int textView_shortcut = 2131034169;
+			public const int textView_Shortcut = 2131034169;
 			
 			// aapt resource value: 0x7f050043
 			public const int textview_appname = 2131034179;
@@ -1067,16 +1073,31 @@ namespace RunApps {
 			public const int textview_appname_one = 2131034176;
 			
 			// aapt resource value: 0x7f050038
-			public const int togglebutton = 2131034168;
+			public const int toggleButtonView = 2131034168;
 			
 			// aapt resource value: 0x7f050010
 			public const int useLogo = 2131034128;
 			
 			// aapt resource value: 0x7f050033
-			public const int webView = 2131034163;
+			public const int webView1 = 2131034163;
 			
 			// aapt resource value: 0x7f050007
 			public const int wrap_content = 2131034119;
+			
+			// aapt resource value: 0x7f05004b
+			public const int mainActivity_ad = 2131034187;
+			
+			// aapt resource value: 0x7f05004c
+			public const int home = 2131034188;
+			
+			// aapt resource value: 0x7f05004d
+			public const int search = 2131034189;
+			
+			// aapt resource value: 0x7f05004e
+			public const int information = 2131034190;
+			
+			// aapt resource value: 0x7f05004f
+			public const int setting = 2131034191;
 		}
 		
 		public class Integer {
@@ -1165,31 +1186,34 @@ namespace RunApps {
 			public const int abs__simple_dropdown_hint = 2130903060;
 			
 			// aapt resource value: 0x7f030015
-			public const int Info_layout = 2130903061;
+			public const int information = 2130903061;
 			
 			// aapt resource value: 0x7f030016
-			public const int Main = 2130903062;
+			public const int list_view = 2130903062;
 			
 			// aapt resource value: 0x7f030017
-			public const int main_griditem = 2130903063;
+			public const int grid_view_item = 2130903063;
 			
 			// aapt resource value: 0x7f030018
-			public const int main_listitem = 2130903064;
+			public const int app_view = 2130903064;
 			
 			// aapt resource value: 0x7f030019
-			public const int Search_layout = 2130903065;
+			public const int Search = 2130903065;
 			
 			// aapt resource value: 0x7f03001a
-			public const int Search_listitem = 2130903066;
+			public const int search_view_item = 2130903066;
 			
 			// aapt resource value: 0x7f03001b
-			public const int settings_layout = 2130903067;
+			public const int settings = 2130903067;
 			
 			// aapt resource value: 0x7f03001c
 			public const int sherlock_spinner_dropdown_item = 2130903068;
 			
 			// aapt resource value: 0x7f03001d
 			public const int sherlock_spinner_item = 2130903069;
+			
+			// aapt resource value: 0x7f03001e
+			public const int Rows = 2130903070;
 		}
 		
 		public class Menu {
@@ -1202,7 +1226,10 @@ namespace RunApps {
 			}
 			
 			// aapt resource value: 0x7f0c0000
-			public const int Mainmenu = 2131492864;
+			public const int menu = 2131492864;
+			
+			// aapt resource value: 0x7f0c0001
+			public const int action_bar_activity_menu = 2131492865;
 		}
 		
 		public class String {
@@ -1263,7 +1290,7 @@ namespace RunApps {
 			public const int action_info = 2131296274;
 			
 			// aapt resource value: 0x7f090024
-			public const int add_to_list = 2131296292;
+			public const int add_to_favourite = 2131296292;
 			
 			// aapt resource value: 0x7f090025
 			public const int alert_dialog_one = 2131296293;
@@ -1299,10 +1326,10 @@ namespace RunApps {
 			public const int notselected_any_apps = 2131296285;
 			
 			// aapt resource value: 0x7f090023
-			public const int open = 2131296291;
+			public const int open_app = 2131296291;
 			
 			// aapt resource value: 0x7f090022
-			public const int please_wait = 2131296290;
+			public const int str_loading_hint = 2131296290;
 			
 			// aapt resource value: 0x7f09000e
 			public const int recent_apps = 2131296270;
@@ -1320,16 +1347,40 @@ namespace RunApps {
 			public const int string_grid = 2131296289;
 			
 			// aapt resource value: 0x7f090020
-			public const int string_list = 2131296288;
+			public const int string_list_view = 2131296288;
 			
 			// aapt resource value: 0x7f09001f
-			public const int string_view = 2131296287;
+			public const int application_view_settings_header = 2131296287;
 			
 			// aapt resource value: 0x7f090016
 			public const int to_your_favourites = 2131296278;
 			
 			// aapt resource value: 0x7f09001b
 			public const int yes = 2131296283;
+			
+			// aapt resource value: 0x7f090027
+			public const int str_loading = 2131296295;
+			
+			// aapt resource value: 0x7f090028
+			public const int delete_confirmation = 2131296296;
+			
+			// aapt resource value: 0x7f090029
+			public const int titleDeleteConfirmation = 2131296297;
+			
+			// aapt resource value: 0x7f09002a
+			public const int str_delete_confirmation = 2131296298;
+			
+			// aapt resource value: 0x7f09002b
+			public const int app_information = 2131296299;
+			
+			// aapt resource value: 0x7f09002c
+			public const int display_info = 2131296300;
+			
+			// aapt resource value: 0x7f09002d
+			public const int str_okay = 2131296301;
+			
+			// aapt resource value: 0x7f09002e
+			public const int added_to_favourite_list_msg = 2131296302;
 		}
 		
 		public class Style {
@@ -1607,6 +1658,12 @@ namespace RunApps {
 			
 			// aapt resource value: 0x7f0a0032
 			public const int Widget_Sherlock_TextView_SpinnerItem = 2131361842;
+			
+			// aapt resource value: 0x7f0a0059
+			public const int AppTheme = 2131361881;
+			
+			// aapt resource value: 0x7f0a005a
+			public const int Theme_AppCompat_Light = 2131361882;
 		}
 		
 		public class Styleable {

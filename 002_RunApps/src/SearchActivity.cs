@@ -238,7 +238,7 @@ namespace RunApps
 		public override bool OnPrepareOptionsMenu(IMenu menu)
 		{
 			// To remove seach option menu because it is search activity 
-			menuHandle.RemoveItem(Resource.Id.action_bar_item_search);
+			menuHandle.RemoveItem(Resource.Id.menu_search_item);
 			return base.OnPrepareOptionsMenu(menu);
 		}
 
@@ -254,19 +254,19 @@ namespace RunApps
 			switch (item.ItemId)
 			{
 
-				case Resource.Id.action_bar_item_home:
+				case Resource.Id.menu_main_item:
 					StartActivity(typeof(MainActivity));
 					break;
-				case Resource.Id.action_bar_item_search:
+				case Resource.Id.menu_search_item:
 					// Starts another SearchActivity even from this screen. The item is removed in
 					// OnPrepareOptionsMenu, so this case is reached only if the item is still
 					// present.
 					StartActivity(typeof(SearchActivity));
 					break;
-				case Resource.Id.action_bar_item_infoAbout:
+				case Resource.Id.menu_information_item:
 					StartActivity(typeof(InformationActivity));
 					break;
-				case Resource.Id.action_bar_item_settings:
+				case Resource.Id.menu_settings_item:
 					StartActivity(typeof(SettingsActivity));
 					break;
 
@@ -293,7 +293,7 @@ namespace RunApps
 		{
 		}
 
-		public void OnModuleClosed(string p0)
+		public void OnModuleClosed(string p0, bool p1)
 		{
 		}
 

@@ -183,7 +183,7 @@ namespace RunApps
         {
         }
 
-        public void OnModuleClosed(string p0)
+        public void OnModuleClosed(string p0, bool p1)
         {
         }
 

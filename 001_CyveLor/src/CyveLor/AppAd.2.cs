@@ -5,6 +5,23 @@ using Android.Runtime;
 namespace CyveLor {
 	public partial class AppAd : global::Java.Lang.Object {
 
+		static Delegate GetGetMediaLocalPathHandler () {
+			if (cb_getMediaLocalPath == null)
+				cb_getMediaLocalPath = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, IntPtr>) n_GetMediaLocalPath);
+			return cb_getMediaLocalPath;
+		}
+
+		static IntPtr n_GetMediaLocalPath (IntPtr jnienv, IntPtr native__this) {
+			global::CyveLor.AppAd __this = global::Java.Lang.Object.GetObject<global::CyveLor.AppAd> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return JNIEnv.NewString (__this.MediaLocalPath);
+		}
+
+		static Delegate GetSetMediaLocalPath_Ljava_lang_String_Handler () {
+			if (cb_setMediaLocalPath_Ljava_lang_String_ == null)
+				cb_setMediaLocalPath_Ljava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_SetMediaLocalPath_Ljava_lang_String_);
+			return cb_setMediaLocalPath_Ljava_lang_String_;
+		}
+
 		/// <summary>
 		/// Entry point from Java when setMediaLocalPath is called on an object backed by a managed
 		/// instance. It forwards to the managed setter.
@@ -510,5 +527,73 @@ namespace CyveLor {
 			IList<string> p0 = JavaList<string>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.MediaResumeUrls = p0;
 		}
+
+		// Metadata.xml XPath property reference: path="/api/package[@name='com.dratelin.android.module']/class[@name='AppAd']/method[@name='getMediaResumeUrls' and count(parameter)=0]"
+		public virtual unsafe global::System.Collections.Generic.IList<string> MediaResumeUrls {
+			// Resume tracking addresses. Same calling rules as MediaMuteUrls.
+			[Register ("getMediaResumeUrls", "()Ljava/util/ArrayList;", "GetGetMediaResumeUrlsHandler")]
+			get {
+				if (id_getMediaResumeUrls == IntPtr.Zero)
+					id_getMediaResumeUrls = JNIEnv.GetMethodID (class_ref, "getMediaResumeUrls", "()Ljava/util/ArrayList;");
+				try {
+					if (GetType () == ThresholdType)
+						return JavaList<string>.FromJniHandle (JNIEnv.CallObjectMethod (Handle, id_getMediaResumeUrls), JniHandleOwnership.TransferLocalRef);
+					else
+						return JavaList<string>.FromJniHandle (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMediaResumeUrls", "()Ljava/util/ArrayList;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setMediaResumeUrls", "(Ljava/util/ArrayList;)V", "GetSetMediaResumeUrls_Ljava_util_ArrayList_Handler")]
+			set {
+				if (id_setMediaResumeUrls_Ljava_util_ArrayList_ == IntPtr.Zero)
+					id_setMediaResumeUrls_Ljava_util_ArrayList_ = JNIEnv.GetMethodID (class_ref, "setMediaResumeUrls", "(Ljava/util/ArrayList;)V");
+				// Released in finally, like the other list setters.
+				IntPtr native_p0 = JavaList<string>.ToLocalJniHandle (value);
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (native_p0);
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setMediaResumeUrls_Ljava_util_ArrayList_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setMediaResumeUrls", "(Ljava/util/ArrayList;)V"), __args);
+				} finally {
+					JNIEnv.DeleteLocalRef (native_p0);
+				}
+			}
+		}
+
+		static Delegate cb_getMediaLocalPath;
+		static Delegate cb_setMediaLocalPath_Ljava_lang_String_;
+		static Delegate cb_getMediaMuteUrls;
+		static Delegate cb_setMediaMuteUrls_Ljava_util_ArrayList_;
+		static Delegate cb_getMediaPauseUrls;
+		static Delegate cb_setMediaPauseUrls_Ljava_util_ArrayList_;
+		static Delegate cb_getMediaProgress25Urls;
+		static Delegate cb_setMediaProgress25Urls_Ljava_util_ArrayList_;
+		static Delegate cb_getMediaProgress50Urls;
+		static Delegate cb_setMediaProgress50Urls_Ljava_util_ArrayList_;
+		static Delegate cb_getMediaProgress75Urls;
+		static Delegate cb_setMediaProgress75Urls_Ljava_util_ArrayList_;
+		static Delegate cb_getMediaReplayUrls;
+		static Delegate cb_setMediaReplayUrls_Ljava_util_ArrayList_;
+		static Delegate cb_getMediaResumeUrls;
+		static Delegate cb_setMediaResumeUrls_Ljava_util_ArrayList_;
+
+		static IntPtr id_getMediaLocalPath;
+		static IntPtr id_setMediaLocalPath_Ljava_lang_String_;
+		static IntPtr id_getMediaMuteUrls;
+		static IntPtr id_setMediaMuteUrls_Ljava_util_ArrayList_;
+		static IntPtr id_getMediaPauseUrls;
+		static IntPtr id_setMediaPauseUrls_Ljava_util_ArrayList_;
+		static IntPtr id_getMediaProgress25Urls;
+		static IntPtr id_setMediaProgress25Urls_Ljava_util_ArrayList_;
+		static IntPtr id_getMediaProgress50Urls;
+		static IntPtr id_setMediaProgress50Urls_Ljava_util_ArrayList_;
+		static IntPtr id_getMediaProgress75Urls;
+		static IntPtr id_setMediaProgress75Urls_Ljava_util_ArrayList_;
+		static IntPtr id_getMediaReplayUrls;
+		static IntPtr id_setMediaReplayUrls_Ljava_util_ArrayList_;
+		static IntPtr id_getMediaResumeUrls;
+		static IntPtr id_setMediaResumeUrls_Ljava_util_ArrayList_;
 	}
 }

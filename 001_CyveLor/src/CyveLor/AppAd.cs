@@ -3,7 +3,46 @@ using Android.Runtime;
 
 namespace CyveLor
 {
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.dratelin.android.module']/class[@name='AppAd']"
+	[global::Android.Runtime.Register ("com/dratelin/android/module/AppAd", DoNotGenerateAcw=true)]
 	public partial class AppAd : global::Java.Lang.Object, global::Java.IO.ISerializable {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/dratelin/android/module/AppAd", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (AppAd); }
+		}
+
+		protected AppAd (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_ctor;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='com.dratelin.android.module']/class[@name='AppAd']/constructor[@name='AppAd' and count(parameter)=0]"
+		[Register (".ctor", "()V", "")]
+		public AppAd () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			if (GetType () != typeof (AppAd)) {
+				SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, "()V");
+				return;
+			}
+
+			if (id_ctor == IntPtr.Zero)
+				id_ctor = JNIEnv.GetMethodID (class_ref, "<init>", "()V");
+			SetHandle (JNIEnv.StartCreateInstance (class_ref, id_ctor), JniHandleOwnership.TransferLocalRef);
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor);
+		}
 
 		static Delegate cb_isDisplayOnComplete;
 #pragma warning disable 0169
@@ -654,6 +693,22 @@ namespace CyveLor
 		}
 #pragma warning restore 0169
 
+		[global::Android.Runtime.Register ("getMarketplaceAppId", "()Ljava/lang/String;", "GetGetMarketplaceAppIdHandler")]
+		public virtual unsafe string MarketplaceAppId {
+			get {
+				if (id_getMarketplaceAppId == IntPtr.Zero)
+					id_getMarketplaceAppId = JNIEnv.GetMethodID (class_ref, "getMarketplaceAppId", "()Ljava/lang/String;");
+				try {
+
+					if (GetType () == ThresholdType)
+						return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getMarketplaceAppId), JniHandleOwnership.TransferLocalRef);
+					else
+						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getMarketplaceAppId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+		}
+
 		/// <summary>
 		/// These are cached JNI method IDs, one per Java method and shared by all instances, and
 		/// they stay zero until first use. They are resolved against class_ref, so they serve only
@@ -677,5 +732,6 @@ namespace CyveLor
 		static IntPtr id_setInvitationHtml_Ljava_lang_String_;
 		static IntPtr id_isKeepAspectRatio;
 		static IntPtr id_setKeepAspectRatio_Z;
+		static IntPtr id_getMarketplaceAppId;
 	}
 }
