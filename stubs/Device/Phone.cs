@@ -112,10 +112,9 @@ namespace Device
 
 		public override void OperationCompleted ()
 		{
-			lock (queue) {
-				running--;
+			Interlocked.Decrement (ref running);
+			lock (queue)
 				Monitor.PulseAll (queue);
-			}
 		}
 
 		// Runs what is queued until nothing is queued and no async void method is still running.
@@ -171,7 +170,6 @@ namespace Device
 		{
 			var words = line.Split (' ', 2);
 			string verb = words [0], rest = words.Length > 1 ? words [1] : "";
-			bool menuWasOpen = menuOpen;
 			menuOpen = false;
 			var top = Top;
 			if (top == null)

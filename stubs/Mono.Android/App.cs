@@ -69,7 +69,6 @@ namespace Android.App
 		internal View ContentView { get; private set; }
 
 		public MenuInflater MenuInflater => new MenuInflater (this);
-		public bool IsFinishing { get; private set; }
 
 		protected virtual void OnCreate (Bundle savedInstanceState) { }
 		protected virtual void OnStart () { }
@@ -93,11 +92,7 @@ namespace Android.App
 		public View FindViewById (int id) => ContentView?.FindViewById (id);
 		public T FindViewById<T> (int id) where T : View => (T) FindViewById (id);
 
-		public virtual void Finish ()
-		{
-			IsFinishing = true;
-			App.System.Finish (this);
-		}
+		public virtual void Finish () => App.System.Finish (this);
 
 		public virtual void OnBackPressed () => Finish ();
 		public virtual bool OnCreateOptionsMenu (IMenu menu) => true;
