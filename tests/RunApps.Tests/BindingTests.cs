@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using Android.App;
+using Android.Runtime;
 using Com.Dratelin.Android;
 using CyveLor;
 using Xunit;
@@ -84,6 +85,16 @@ namespace RunApps.Tests
 			Assert.Null (ad.ImpressionUrls);
 			Assert.False (ad.FullScreen);
 			Assert.False (new AppAd ().DisplayOnComplete);
+		}
+
+		[Fact]
+		public void JavaSideObjectsComeBackAsTheirBindingTypesThroughTheRegistrations ()
+		{
+			var ad = new AppAd ();
+			Assert.IsType<AppAd> (Java.Lang.Object.GetObject<Java.Lang.Object> (ad.Handle, JniHandleOwnership.DoNotTransfer));
+			var list = JavaList<ATTriple>.ToLocalJniHandle (new[] { new ATTriple () });
+			Assert.IsType<ATTriple> (Assert.Single (JavaList<Java.Lang.Object>.FromJniHandle (list, JniHandleOwnership.TransferLocalRef)));
+			Assert.Equal ("text", Java.Lang.Object.GetObject<Java.Lang.Object> (JNIEnv.NewString ("text"), JniHandleOwnership.TransferLocalRef).ToString ());
 		}
 
 		[Theory]
