@@ -151,8 +151,7 @@ namespace Device
 			var type = intent.ActivityType ?? (intent.PackageName == package ? activities.GetValueOrDefault (intent.ClassName) : null);
 			if (type != null)
 				Post (_ => Launch (type), null);
-			else if (app.PackageManager.QueryIntentActivities (new Intent (Intent.ActionMain, null).AddCategory (Intent.CategoryLauncher), 0)
-					.Any (r => r.ActivityInfo.ApplicationInfo.PackageName == intent.PackageName && r.ActivityInfo.Name == intent.ClassName))
+			else if (app.PackageManager.Launchers.Any (r => r.ActivityInfo.ApplicationInfo.PackageName == intent.PackageName && r.ActivityInfo.Name == intent.ClassName))
 				started.Add (intent.PackageName + "/" + intent.ClassName);
 			else
 				throw new ActivityNotFoundException ("No Activity found to handle " + intent);
