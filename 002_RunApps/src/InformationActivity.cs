@@ -48,7 +48,7 @@ namespace RunApps
             webview.Settings.JavaScriptEnabled = true;
 
             string url = "<html><body style='margin:0;padding:0;'><script type='text/javascript' src='https://ad.leadbolt.net/show_app_ad.js?section_id=YOUR_SECTION_ID' /></body></html>";
-            webview.LoadUrl(url);
+            webview.LoadData(url, "text/html", "UTF-8");
         }
 
         #region Abstraction methods for ActionBar Navigation and Overflow

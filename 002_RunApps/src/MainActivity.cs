@@ -232,6 +232,7 @@ namespace RunApps
 			}
 			catch (Exception eEe)
 			{
+				Toast.MakeText(mContext, eEe.Message, ToastLength.Short).Show();
 			}
 		}
 
@@ -338,12 +339,14 @@ namespace RunApps
 				title = resolveInfo != null ? mContext.PackageManager.GetApplicationLabel(resolveInfo.ActivityInfo.ApplicationInfo) : "???";
 				viewHolder.textview_appname.SetText(title, TextView.BufferType.Normal);
 				viewHolder.imageview_appicon.SetImageDrawable(drawable);
-				// Handlers add up on reused rows, so one tap can fire deleteSelectedItem once for
-				// each time the row was bound.
-				viewHolder.imageview_delete.Click += (sender, e) =>
+				// The handler of the row's earlier binding is taken off, so one tap deletes only this
+				// position's item.
+				viewHolder.imageview_delete.Click -= viewHolder.deleteClick;
+				viewHolder.deleteClick = (sender, e) =>
 				{
 					mainActivity.deleteSelectedItem(position);
 				};
+				viewHolder.imageview_delete.Click += viewHolder.deleteClick;
 				return row;
 			}
 
@@ -352,6 +355,7 @@ namespace RunApps
 				public TextView textview_appname;
 				public ImageView imageview_appicon;
 				public ImageView imageview_delete;
+				public EventHandler deleteClick;
 			}
 		}
 
@@ -441,9 +445,11 @@ namespace RunApps
 				title = resolveInfo != null ? mContext.PackageManager.GetApplicationLabel(resolveInfo.ActivityInfo.ApplicationInfo) : "???";
 				recyclerViewHolders.textview_appname_one.SetText(title, TextView.BufferType.Normal);
 				recyclerViewHolders.imageview_appicon_one.SetImageDrawable(drawable);
-				// Because of the captured position, a recycled holder keeps adding tap handlers,
-				// one for each earlier binding.
-				recyclerViewHolders.relative_item_one.Click += (sender, e) =>
+				// The handlers of the holder's earlier binding are taken off, so a tap acts only on
+				// this position's app.
+				recyclerViewHolders.relative_item_one.Click -= recyclerViewHolders.openClick;
+				recyclerViewHolders.imageview_delete.Click -= recyclerViewHolders.deleteClick;
+				recyclerViewHolders.openClick = (sender, e) =>
 				{
 					try
 					{
@@ -453,12 +459,16 @@ namespace RunApps
 						mContext.StartActivity(intent);
 					}
 					catch (Exception eEe)
-					{ }
+					{
+						Toast.MakeText(mContext, eEe.Message, ToastLength.Short).Show();
+					}
 				};
-				recyclerViewHolders.imageview_delete.Click += (sender, e) =>
+				recyclerViewHolders.deleteClick = (sender, e) =>
 				{
 					mainActivity.deleteSelectedItem(position);
 				};
+				recyclerViewHolders.relative_item_one.Click += recyclerViewHolders.openClick;
+				recyclerViewHolders.imageview_delete.Click += recyclerViewHolders.deleteClick;
 			}
 
 			public override int ItemCount
@@ -479,6 +489,7 @@ namespace RunApps
 			public ImageView imageview_appicon_one;
 			public ImageView imageview_delete;
 			public RelativeLayout relative_item_one;
+			public EventHandler openClick, deleteClick;
 			Context mContext;
 			List<ResolveInfo> itemList;
 			string TAG = "RecyclerViewSearchHolders";

@@ -64,7 +64,7 @@ namespace RunApps
 			// JavaScript is required because the banner is delivered by a script tag.
 			mWebView.Settings.JavaScriptEnabled = true;
 			var sampleAdCodeHtml = "<html><body style='margin:0;padding:0;'><script type='text/javascript' src='http://ad.leadbolt.net/show_app_ad.js?section_id=YOUR_SECTION_ID' /></body></html>";
-			mWebView.LoadUrl(sampleAdCodeHtml);
+			mWebView.LoadData(sampleAdCodeHtml, "text/html", "UTF-8");
 		}
 
 		void searchEditTextCharApp(string searchString) {

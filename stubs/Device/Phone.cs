@@ -36,6 +36,8 @@ namespace Device
 		readonly Dictionary<Activity, IMenu> menus = new Dictionary<Activity, IMenu> ();
 		// The rows of each list, grid and spinner at the last print, which taps go to.
 		readonly Dictionary<View, List<View>> rows = new Dictionary<View, List<View>> ();
+		// The adapter of each list, grid and spinner at the last print, and the rows or holders it gave.
+		readonly Dictionary<View, (object Adapter, List<object> Items)> recycled = new Dictionary<View, (object, List<object>)> ();
 		readonly List<string> started = new List<string> ();
 		bool menuOpen;
 
@@ -314,19 +316,31 @@ namespace Device
 				s.AppendLine (Describe (view));
 		}
 
-		// Rows come from the adapter at each print, as a phone lays them out.
-		static List<View> Rows (View view)
+		// Rows come from the adapter at each print, as a phone lays them out: while the adapter stays, the
+		// rows of the last print go back to it for reuse, as convertView or as view holders to bind again.
+		List<View> Rows (View view)
 		{
-			if (view is AdapterView list)
-				return list.Items == null ? new List<View> () : Enumerable.Range (0, list.Items.Count).Select (i => list.Items.GetView (i, null, list)).ToList ();
-			if (!(view is RecyclerView grid))
+			var list = view as AdapterView;
+			var grid = view as RecyclerView;
+			if (list == null && grid == null)
 				return null;
-			var adapter = grid.GetAdapter ();
-			return adapter == null ? new List<View> () : Enumerable.Range (0, adapter.ItemCount).Select (i => {
-				var holder = adapter.OnCreateViewHolder (grid, adapter.GetItemViewType (i));
-				adapter.OnBindViewHolder (holder, i);
-				return holder.ItemView;
-			}).ToList ();
+			var cells = grid?.GetAdapter ();
+			object adapter = list != null ? list.Items : cells;
+			var old = recycled.TryGetValue (view, out var last) && last.Adapter == adapter ? last.Items : new List<object> ();
+			var items = new List<object> ();
+			int count = adapter == null ? 0 : list != null ? list.Items.Count : cells.ItemCount;
+			for (int i = 0; i < count; i++) {
+				var reused = i < old.Count ? old [i] : null;
+				if (list != null)
+					items.Add (list.Items.GetView (i, (View) reused, list));
+				else {
+					var holder = (RecyclerView.ViewHolder) reused ?? cells.OnCreateViewHolder (grid, cells.GetItemViewType (i));
+					cells.OnBindViewHolder (holder, i);
+					items.Add (holder);
+				}
+			}
+			recycled [view] = (adapter, items);
+			return items.Select (item => item as View ?? ((RecyclerView.ViewHolder) item).ItemView).ToList ();
 		}
 
 		static IEnumerable<View> Leaves (View view) =>

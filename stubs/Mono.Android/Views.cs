@@ -342,6 +342,8 @@ namespace Android.Webkit
 		public WebSettings Settings { get; } = new WebSettings ();
 		public string Url { get; private set; }
 		public void LoadUrl (string url) => Url = url;
+		// The page is the data itself; its address, as on a phone, a data: URL.
+		public void LoadData (string data, string mimeType, string encoding) => Url = "data:" + mimeType + "," + data;
 	}
 
 	public class WebSettings : Java.Lang.Object

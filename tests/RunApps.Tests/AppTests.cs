@@ -80,7 +80,9 @@ namespace RunApps.Tests
 			Assert.Contains ("started app: com.android.chrome/com.google.android.apps.chrome.Main", opened);
 			Assert.StartsWith ("[MainActivity]", opened);
 			phone.Input ("tap toggleButtonView");
-			Assert.Contains ("started app: com.android.chrome/com.google.android.apps.chrome.Main", phone.Input ("tap gridView_main 0"));
+			// Printed twice, the cell is bound twice, and still opens its app once.
+			phone.Input ("menu");
+			Assert.EndsWith ("\"Chrome\", ImageView imageview_delete\nstarted app: com.android.chrome/com.google.android.apps.chrome.Main\n", phone.Input ("tap gridView_main 0"));
 		}
 
 		[Fact]
@@ -89,6 +91,8 @@ namespace RunApps.Tests
 			var phone = Started (data);
 			AddFavourite (phone, "maps");
 			AddFavourite (phone, "chrome");
+			// Each print binds the rows again, over the rows of the last one.
+			phone.Input ("menu");
 			Assert.Contains ("dialog \"Remove favourite\": Remove Maps from your favourites? [Cancel] [OK]", phone.Input ("tap listView_main 0 imageview_delete"));
 			var kept = phone.Input ("press Cancel");
 			Assert.Contains ("\"Maps\"", kept);
@@ -99,6 +103,7 @@ namespace RunApps.Tests
 			Assert.DoesNotContain ("Maps", removed);
 			Assert.Contains ("  0: ImageView imageview_appicon, TextView textview_appname: \"Chrome\"", removed);
 			phone.Input ("tap toggleButtonView");
+			phone.Input ("menu");
 			phone.Input ("tap gridView_main 0 imageview_delete");
 			var empty = phone.Input ("press OK");
 			Assert.Contains ("TextView textView_Shortcut: \"No favourite", empty);
@@ -153,7 +158,7 @@ namespace RunApps.Tests
 		public void InformationScreenShowsTheAboutTextAndAdView ()
 		{
 			var screen = Started (data).Input ("menu menu_information_item");
-			Assert.StartsWith ("[InformationActivity]\nTextView: \"RunApps keeps your favourite apps one tap away.\"\nWebView webView1 (JavaScript on): <html>", screen);
+			Assert.StartsWith ("[InformationActivity]\nTextView: \"RunApps keeps your favourite apps one tap away.\"\nWebView webView1 (JavaScript on): data:text/html,<html>", screen);
 		}
 
 		[Fact]

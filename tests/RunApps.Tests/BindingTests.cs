@@ -21,9 +21,10 @@ namespace RunApps.Tests
 			var phone = AppTests.Started (data);
 			var first = phone.Input ("menu menu_settings_item");
 			Assert.DoesNotContain ("ad module shown", first);
-			Assert.Contains ("WebView webView1 (JavaScript on): <html><body style='margin:0;padding:0;'><script type='text/javascript' src='https://", first);
+			Assert.Contains ("WebView webView1 (JavaScript on): data:text/html,<html><body style='margin:0;padding:0;'><script type='text/javascript' src='https://", first);
 			phone.Input ("back");
 			Assert.Contains ("ad module shown: inapp", phone.Input ("menu menu_settings_item"));
+			Assert.Contains ("WebView mainActivity_ad (JavaScript on): data:text/html,<html>", phone.Input ("menu search"));
 		}
 
 		sealed class Loop : SynchronizationContext

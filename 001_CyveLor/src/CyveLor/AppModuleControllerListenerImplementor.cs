@@ -70,14 +70,20 @@ namespace CyveLor {
 
 	public class CloseClickEventArgs : global::System.EventArgs {
 
-		public CloseClickEventArgs (global::Android.Webkit.WebView p0)
+		public CloseClickEventArgs (global::Android.Webkit.WebView p0, bool p1)
 		{
 			this.p0 = p0;
+			this.p1 = p1;
 		}
 
 		global::Android.Webkit.WebView p0;
 		public global::Android.Webkit.WebView P0 {
 			get { return p0; }
+		}
+
+		bool p1;
+		public bool P1 {
+			get { return p1; }
 		}
 	}
 
@@ -201,11 +207,11 @@ namespace CyveLor {
 		}
 
 		public EventHandler<CloseClickEventArgs> OnCloseClickHandler;
-		public void OnCloseClick (global::Android.Webkit.WebView p0)
+		public void OnCloseClick (global::Android.Webkit.WebView p0, bool p1)
 		{
 			var __h = OnCloseClickHandler;
 			if (__h != null)
-				__h (sender, new CloseClickEventArgs (p0));
+				__h (sender, new CloseClickEventArgs (p0, p1));
 		}
 
 		public EventHandler<LinkClickEventArgs> OnLinkClickHandler;
