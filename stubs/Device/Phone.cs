@@ -34,10 +34,9 @@ namespace Device
 		readonly Type mainLauncher;
 		readonly List<Activity> stack = new List<Activity> ();
 		readonly Dictionary<Activity, IMenu> menus = new Dictionary<Activity, IMenu> ();
-		// The rows of each list, grid and spinner at the last print, which taps go to.
-		readonly Dictionary<View, List<View>> rows = new Dictionary<View, List<View>> ();
-		// The adapter of each list, grid and spinner at the last print, and the rows or holders it gave.
-		readonly Dictionary<View, (object Adapter, List<object> Items)> recycled = new Dictionary<View, (object, List<object>)> ();
+		// The adapter of each list, grid and spinner at its last print, and the rows or view holders it
+		// gave, which taps go to and the next print reuses.
+		readonly Dictionary<View, (object Adapter, List<object> Items)> rows = new Dictionary<View, (object, List<object>)> ();
 		readonly List<string> started = new List<string> ();
 		bool menuOpen;
 
@@ -243,9 +242,9 @@ namespace Device
 				view.PerformClick ();
 				return null;
 			}
-			if (!rows.TryGetValue (view, out var list) || !int.TryParse (args [1], out int n) || n < 0 || n >= list.Count)
+			if (!rows.TryGetValue (view, out var list) || !int.TryParse (args [1], out int n) || n < 0 || n >= list.Items.Count)
 				return Nothing (args [0] + " " + args [1]);
-			var row = list [n];
+			var row = RowView (list.Items [n]);
 			if (args.Length > 2) {
 				var inner = Find (row, args [2]);
 				if (inner == null)
@@ -275,7 +274,6 @@ namespace Device
 		{
 			var s = new StringBuilder ();
 			var top = Top;
-			rows.Clear ();
 			if (top == null)
 				s.AppendLine ("[home screen]");
 			else {
@@ -306,7 +304,6 @@ namespace Device
 			var items = Rows (view);
 			if (items != null) {
 				s.AppendLine (Describe (view));
-				rows [view] = items;
 				for (int i = 0; i < items.Count; i++)
 					s.AppendLine ("  " + i + ": " + string.Join (", ", Leaves (items [i]).Select (Describe)));
 			} else if (view is ViewGroup group)
@@ -326,7 +323,7 @@ namespace Device
 				return null;
 			var cells = grid?.GetAdapter ();
 			object adapter = list != null ? list.Items : cells;
-			var old = recycled.TryGetValue (view, out var last) && last.Adapter == adapter ? last.Items : new List<object> ();
+			var old = rows.TryGetValue (view, out var last) && last.Adapter == adapter ? last.Items : new List<object> ();
 			var items = new List<object> ();
 			int count = adapter == null ? 0 : list != null ? list.Items.Count : cells.ItemCount;
 			for (int i = 0; i < count; i++) {
@@ -339,9 +336,11 @@ namespace Device
 					items.Add (holder);
 				}
 			}
-			recycled [view] = (adapter, items);
-			return items.Select (item => item as View ?? ((RecyclerView.ViewHolder) item).ItemView).ToList ();
+			rows [view] = (adapter, items);
+			return items.Select (RowView).ToList ();
 		}
+
+		static View RowView (object item) => item as View ?? ((RecyclerView.ViewHolder) item).ItemView;
 
 		static IEnumerable<View> Leaves (View view) =>
 			view == null || view.Visibility == ViewStates.Gone ? Enumerable.Empty<View> ()
