@@ -90,11 +90,11 @@ namespace RunApps
 				{
 					Toast.MakeText(this, "GridView", ToastLength.Short).Show();
 					isGridViewShown = true;
-					ISharedPreferencesEditor Peditor = prefs.Edit();
-					Peditor.Remove(Constants.IS_GRIDVIEW_SHOWN);
-					Peditor.Commit();
-					Peditor.PutBoolean(Constants.IS_GRIDVIEW_SHOWN, true);
-					Peditor.Commit();
+					ISharedPreferencesEditor editor = prefs.Edit();
+					editor.Remove(Constants.IS_GRIDVIEW_SHOWN);
+					editor.Commit();
+					editor.PutBoolean(Constants.IS_GRIDVIEW_SHOWN, true);
+					editor.Commit();
 					showGalleryView();
 				}
 			};
@@ -230,9 +230,9 @@ namespace RunApps
 					favouritesList[position].ActivityInfo.Name);
 				mContext.StartActivity(intent);
 			}
-			catch (Exception eEe)
+			catch (Exception ex)
 			{
-				Toast.MakeText(mContext, eEe.Message, ToastLength.Short).Show();
+				Toast.MakeText(mContext, ex.Message, ToastLength.Short).Show();
 			}
 		}
 
@@ -458,9 +458,9 @@ namespace RunApps
 							lists[position].ActivityInfo.Name);
 						mContext.StartActivity(intent);
 					}
-					catch (Exception eEe)
+					catch (Exception ex)
 					{
-						Toast.MakeText(mContext, eEe.Message, ToastLength.Short).Show();
+						Toast.MakeText(mContext, ex.Message, ToastLength.Short).Show();
 					}
 				};
 				recyclerViewHolders.deleteClick = (sender, e) =>

@@ -94,8 +94,8 @@ namespace RunApps
 		/// </summary>
 		public bool OnLongClick(View v)
 		{
-			AlertDialog.Builder builder1 = new AlertDialog.Builder (mContext);
-			AlertDialog alert = builder1.Create ();
+			AlertDialog.Builder builder = new AlertDialog.Builder (mContext);
+			AlertDialog alert = builder.Create ();
 			alert.SetTitle (Resource.String.titleDeleteConfirmation);
 			alert.SetIcon (Android.Resource.Drawable.IcDialogAlert);
 			alert.SetMessage (mContext.GetString(Resource.String.str_delete_confirmation));
