@@ -61,7 +61,7 @@ namespace RunApps
 		{
 			base.OnStart();
 			//SharedPreferences
-			prefs = GetSharedPreferences(Constants.APPLICATION_PREFERENCES, 0);
+			prefs = GetSharedPreferences(Constants.APPLICATION_PREFERENCES, FileCreationMode.Private);
 			// Defaults to the list view when no view choice has been stored yet.
 			isGridViewShown = prefs.GetBoolean(Constants.IS_GRIDVIEW_SHOWN, false);
 
@@ -246,7 +246,6 @@ namespace RunApps
 
 		public override bool OnOptionsItemSelected(IMenuItem item)
 		{
-			Intent intent = new Intent();
 			switch (item.ItemId)
 			{
 				case Resource.Id.menu_main_item:
@@ -335,7 +334,6 @@ namespace RunApps
 				}
 				ResolveInfo resolveInfo = list[position];
 				Drawable drawable = mContext.PackageManager.GetApplicationIcon(resolveInfo.ActivityInfo.ApplicationInfo);
-				string sourceDir = resolveInfo.ActivityInfo.ApplicationInfo.PublicSourceDir.ToString();
 				title = resolveInfo != null ? mContext.PackageManager.GetApplicationLabel(resolveInfo.ActivityInfo.ApplicationInfo) : "???";
 				viewHolder.textview_appname.SetText(title, TextView.BufferType.Normal);
 				viewHolder.imageview_appicon.SetImageDrawable(drawable);
@@ -441,7 +439,6 @@ namespace RunApps
 				RecyclerViewHolders recyclerViewHolders = viewHolder as RecyclerViewHolders;
 				ResolveInfo resolveInfo = lists[position];
 				Drawable drawable = mContext.PackageManager.GetApplicationIcon(resolveInfo.ActivityInfo.ApplicationInfo);
-				string sourceDir = resolveInfo.ActivityInfo.ApplicationInfo.PublicSourceDir.ToString();
 				title = resolveInfo != null ? mContext.PackageManager.GetApplicationLabel(resolveInfo.ActivityInfo.ApplicationInfo) : "???";
 				recyclerViewHolders.textview_appname_one.SetText(title, TextView.BufferType.Normal);
 				recyclerViewHolders.imageview_appicon_one.SetImageDrawable(drawable);

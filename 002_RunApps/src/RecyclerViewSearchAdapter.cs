@@ -53,7 +53,6 @@ namespace RunApps
 				}
 				ResolveInfo resolveInfo = itemList[position];	
 				Drawable drawable = mContext.PackageManager.GetApplicationIcon(resolveInfo.ActivityInfo.ApplicationInfo);
-				string sourceDir=resolveInfo.ActivityInfo.ApplicationInfo.PublicSourceDir.ToString();
 				// resolveInfo was already dereferenced earlier, so the "???" label is only reached
 				// in theory.
 				string title=resolveInfo != null ? mContext.PackageManager.GetApplicationLabel(resolveInfo.ActivityInfo.ApplicationInfo) :"???";

@@ -48,7 +48,7 @@ namespace RunApps
 			populateList(searchAppList);
 			editText_Search.TextChanged += delegate(object sender, Android.Text.TextChangedEventArgs args) {
 				//search edittext text 
-				searchEditTextCharApp(editText_Search.Text.ToString());
+				searchEditTextCharApp(editText_Search.Text);
 			};
 
 			// The session is started before the "inapp" module is cached or loaded. The module is
@@ -70,7 +70,6 @@ namespace RunApps
 		void searchEditTextCharApp(string searchString) {
 			// A fresh list is built on every keystroke so matches from the previous text never
 			// carry over into the new results.
-			searchAppList = null;
 			searchAppList = new List<ResolveInfo>();
 			//to get search app list from all installed appList
 			if (searchString.Trim().Length > 0)
@@ -175,7 +174,6 @@ namespace RunApps
 			// shows. The filter always replaces the list and the adapter together, so the two stay
 			// aligned.
 			ResolveInfo info=	searchAppList[position]; 
-			string package=searchAppList[position].ActivityInfo.ApplicationInfo.PublicSourceDir.ToString();
 			string title=(info!=null)?this.mContext.PackageManager.GetApplicationLabel(info.ActivityInfo.ApplicationInfo):"???";
 			string displayInfoMessage = String.Format(mContext.GetString(Resource.String.display_info), title);
 			//show pop up AlertDialog With option 
@@ -249,8 +247,6 @@ namespace RunApps
 		/// <param name="item">Item.</param>
 		public override bool OnOptionsItemSelected(IMenuItem item)
 		{
-			var viewIntent = new Intent();
-
 			switch (item.ItemId)
 			{
 

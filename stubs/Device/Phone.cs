@@ -65,7 +65,7 @@ namespace Device
 		}
 
 		static ApplicationInfo Install (string package, string label) =>
-			new ApplicationInfo { PackageName = package, PublicSourceDir = "/data/app/" + package + "/base.apk", Label = label };
+			new ApplicationInfo { PackageName = package, Label = label };
 
 		static ResolveInfo Launcher (ApplicationInfo info, string activity) =>
 			new ResolveInfo { ActivityInfo = new ActivityInfo { ApplicationInfo = info, Name = activity } };

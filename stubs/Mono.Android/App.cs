@@ -345,7 +345,6 @@ namespace Android.Content.PM
 	{
 		internal string Label;
 		public string PackageName { get; set; }
-		public string PublicSourceDir { get; set; }
 	}
 }
 
