@@ -8,7 +8,7 @@ using Xunit;
 
 namespace RunApps.Tests
 {
-	// RunApps's jobs, driven from its start on the stand-in phone.
+	// RunApps, driven from its start on the stand-in phone.
 	public class AppTests
 	{
 		internal static readonly string[] Apps = {

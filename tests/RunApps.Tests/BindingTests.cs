@@ -10,7 +10,7 @@ using Xunit;
 
 namespace RunApps.Tests
 {
-	// The binding's jobs: the ads on the app's screens, and the binding's calls reaching the SDK's Java side.
+	// The binding: the ads on the app's screens, and the binding's calls reaching the SDK's Java side.
 	public class BindingTests
 	{
 		readonly string data = Path.Combine (Path.GetTempPath (), "runapps-" + Guid.NewGuid ());
